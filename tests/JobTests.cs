@@ -1,5 +1,4 @@
 using System;
-using System.Net;
 using System.Threading;
 using SYRIVO.Sdk.Core;
 using SYRIVO.Sdk.OutboundCallFlowCapability;
@@ -8,13 +7,11 @@ using Xunit;
 namespace Tests
 {
     // Starts the stand-in in stubs/ at the endpoint that the tests' App.config gives.
-    public sealed class StandIn : IDisposable
+    public sealed class StandIn
     {
-        private readonly HttpListener listener = Stubs.OutboundCallFlowStandIn.Start(Configuration.resolveServiceEndpoint("OutboundCallFlow"));
-
-        public void Dispose()
+        public StandIn()
         {
-            listener.Close();
+            Stubs.OutboundCallFlowStandIn.Start(Configuration.resolveServiceEndpoint("OutboundCallFlow"));
         }
     }
 
