@@ -27,7 +27,7 @@ namespace Stubs
             Thread.Sleep(Timeout.Infinite);
         }
 
-        public static HttpListener Start(string prefix)
+        public static void Start(string prefix)
         {
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add(prefix);
@@ -42,7 +42,6 @@ namespace Stubs
             });
             thread.IsBackground = true;
             thread.Start();
-            return listener;
         }
 
         private void Serve(HttpListenerContext context)
@@ -90,21 +89,21 @@ namespace Stubs
                     this.calls[callId] = new string[] { "started", callFlow };
                     return Element("callId", callId);
                 case "stopCallFlow":
-                    string[] stopped = this.Call(operation);
+                    string[] stopped = this.Call(Parameter(operation, "callId"));
                     stopped[0] = "stopped";
                     return Element("status", stopped[0]);
                 case "getCallFlowInformation":
-                    string[] call = this.Call(operation);
+                    string askedId = Parameter(operation, "callId");
+                    string[] call = this.Call(askedId);
                     return "<callFlowInfo xsi:type=\"xsd:string\">" + SecurityElement.Escape(
-                        "Call " + Parameter(operation, "callId") + " is " + call[0] + "; call flow: " + call[1]) + "</callFlowInfo>";
+                        "Call " + askedId + " is " + call[0] + "; call flow: " + call[1]) + "</callFlowInfo>";
                 default:
                     throw new ArgumentException("Unknown operation: " + operation.LocalName);
             }
         }
 
-        private string[] Call(XmlElement operation)
+        private string[] Call(string callId)
         {
-            string callId = Parameter(operation, "callId");
             if (!this.calls.ContainsKey(callId))
             {
                 throw new ArgumentException("Unknown call id: '" + callId + "'.");

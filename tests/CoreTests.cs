@@ -1,6 +1,5 @@
 using System;
 using System.Web.Services.Protocols;
-using System.Xml;
 using SYRIVO.Sdk.Core;
 using SYRIVO.Sdk.OutboundCallFlowCapability;
 using Xunit;
