@@ -1,3 +1,5 @@
+using System;
+using System.Xml;
 using SYRIVO.Sdk.Core;
 
 namespace SYRIVO.Sdk.OutboundCallFlowCapability
@@ -28,9 +30,11 @@ namespace SYRIVO.Sdk.OutboundCallFlowCapability
         public string GetCallFlowInformation(string callId)
         {
             ParameterValidation.Validate("callId", callId);               
-            // The service returns an untyped object; ToString gives its text form, and a null
-            // result would throw here.
-            return outboundCallFlowService.getCallFlowInformation(callId).ToString();
+            // The service returns an untyped object: a string, or the XML nodes of structured
+            // information, whose text form is their XML. A null result would throw here.
+            object callFlowInfo = outboundCallFlowService.getCallFlowInformation(callId);
+            XmlNode[] nodes = callFlowInfo as XmlNode[];
+            return nodes == null ? callFlowInfo.ToString() : string.Concat(Array.ConvertAll(nodes, node => node.OuterXml));
         }
     }
 }

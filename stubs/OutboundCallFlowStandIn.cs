@@ -95,8 +95,8 @@ namespace Stubs
                 case "getCallFlowInformation":
                     string askedId = Parameter(operation, "callId");
                     string[] call = this.Call(askedId);
-                    return "<callFlowInfo xsi:type=\"xsd:string\">" + SecurityElement.Escape(
-                        "Call " + askedId + " is " + call[0] + "; call flow: " + call[1]) + "</callFlowInfo>";
+                    return "<callFlowInfo>" + Element("callId", askedId) + Element("status", call[0])
+                        + Element("callFlow", call[1]) + "</callFlowInfo>";
                 default:
                     throw new ArgumentException("Unknown operation: " + operation.LocalName);
             }

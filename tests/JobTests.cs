@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Xml;
 using SYRIVO.Sdk.Core;
 using SYRIVO.Sdk.OutboundCallFlowCapability;
 using Xunit;
@@ -58,7 +59,7 @@ namespace Tests
             };
             service.getCallFlowInformationCompleted += (sender, e) =>
             {
-                information = e.Result.ToString();
+                information = ((XmlNode[])e.Result)[0].InnerText;
                 done.Set();
             };
             service.startCallFlowAsync("say hello");
