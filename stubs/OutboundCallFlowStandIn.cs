@@ -68,7 +68,7 @@ namespace Stubs
                 context.Response.StatusCode = 500;
             }
             byte[] answer = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"" + SoapNamespace
-                + "\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body>"
+                + "\"><soap:Body>"
                 + body + "</soap:Body></soap:Envelope>");
             context.Response.ContentType = "text/xml; charset=utf-8";
             context.Response.OutputStream.Write(answer, 0, answer.Length);
