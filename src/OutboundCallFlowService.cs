@@ -165,7 +165,7 @@ namespace SYRIVO.Sdk.OutboundCallFlowCapability
             {
                 throw ExceptionResolver.Instance.DeriveException(ex);
             }
-            return ((object)(results[0]));
+            return results[0];
         }
         
         /// <remarks/>
@@ -265,7 +265,7 @@ namespace SYRIVO.Sdk.OutboundCallFlowCapability
                 get
                 {
                     this.RaiseExceptionIfNecessary();
-                    return ((object)(this.results[0]));
+                    return this.results[0];
                 }
             }
         }
